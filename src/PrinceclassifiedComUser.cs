@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class PrinceclassifiedComUser
+    {
+        public PrinceclassifiedComUserData data { get; set; }
+    }
+}
