@@ -152,7 +152,7 @@ namespace Obsalin
 
                     if(!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var datarr = FilterPhoneInitial.Text.Split(Module1.SERT("̾", 552796933), StringSplitOptions.None);
+                        var datarr = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("̾", 552796933) }, StringSplitOptions.None);
                         var list = new List<string>();
                         foreach (var x in datarr) list.Add(wait + x + Module1.SERT("룱룱", 1968289929));
 

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        public static List<Form> TranslateForms = new List<Form>();
+
+        public static void Debug(string message, string detail)
+        {
+            Console.WriteLine(message);
+            Console.WriteLine(detail);
+        }
+    }
+}
