@@ -141,7 +141,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            string pr = "夊夏夏夔夌夏夛夈夙夒夋夏夏夔夌夏夛"; string msg = Module1.SERT(pr, 53164442);
+            string msg = Module1.SERT("夊夏夏夔夌夏夛夈夙夒夋夏夏夔夌夏夛", 53164442);
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(Module1.SERT("欓", 1620405044), "");
