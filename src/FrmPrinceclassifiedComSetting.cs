@@ -148,13 +148,13 @@ namespace Obsalin
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    var wait = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("ᢵ", 1249253533), Module1.SERT("롅", 1360771180));
+                    var prefix = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("ᢵ", 1249253533), Module1.SERT("롅", 1360771180));
 
                     if(!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var datarr = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("̾", 552796933) }, StringSplitOptions.None);
+                        var initials = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("̾", 552796933) }, StringSplitOptions.None);
                         var list = new List<string>();
-                        foreach (var x in datarr) list.Add(wait + x + Module1.SERT("룱룱", 1968289929));
+                        foreach (var x in initials) list.Add(prefix + x + Module1.SERT("룱룱", 1968289929));
 
                         msg = string.Join(Module1.SERT("萒萞", 234849342), list);
                     }
